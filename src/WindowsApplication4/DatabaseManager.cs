@@ -18,7 +18,7 @@ namespace WindowsApplication4
         public string GetFolder()
         {
             return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
-                    + "\\" + Properties.Settings.Default.DatabaseFolder + "\\";
+                    + Path.DirectorySeparatorChar + Properties.Settings.Default.DatabaseFolder + Path.DirectorySeparatorChar;
         }
 
         public string GetXmlPath()
@@ -76,7 +76,7 @@ namespace WindowsApplication4
         {
             // Templates are read from the current working directory, not from the application
             // folder.
-            string sourcePath = Directory.GetCurrentDirectory() + "\\";
+            string sourcePath = Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar;
             string destPath = GetFolder();
             try
             {
