@@ -43,8 +43,15 @@ namespace WindowsApplication4
 
         private void saveSelection()
         {
-            // Saves the list box text, which is empty when nothing is selected.
-            DbManager.Set(this.databaseListBox.Text);
+            // Saves the selected store; with nothing selected, or when its files cannot be made,
+            // the dialog stays open.
+            if (this.databaseListBox.SelectedItem == null)
+                return;
+            if (!DbManager.Set(this.databaseListBox.Text))
+            {
+                ShowErrorMessage("The database could not be created!");
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

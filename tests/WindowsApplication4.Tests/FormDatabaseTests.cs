@@ -76,6 +76,8 @@ namespace WindowsApplication4.Tests
                 var list = Find<ListBox>(form, "databaseListBox");
                 Assert.Empty(list.Items);
                 Assert.True(Directory.Exists(data));
+                Find<Button>(form, "saveDbBtn").PerformClick();
+                Assert.True(form.Visible);
 
                 Add(form, "My_Db!");
                 Assert.Equal("MyDb", list.SelectedItem);
@@ -115,6 +117,11 @@ namespace WindowsApplication4.Tests
             Assert.True(ShowsError(() => Add(form, "_!?")));
             Assert.True(ShowsError(() => Add(form, "My_Db?")));
             Assert.Equal(new object[] { "MyDb" }, Find<ListBox>(form, "databaseListBox").Items.Cast<object>());
+
+            Directory.SetCurrentDirectory(home);
+            Assert.True(ShowsError(() => Find<Button>(form, "saveDbBtn").PerformClick()));
+            Assert.True(form.Visible);
+            Assert.Equal("", manager.Get());
             form.Dispose();
         }
 
